@@ -25,7 +25,7 @@ public class Boss5 : MonoBehaviour
 
 	public GameObject selfTeleport;
 
-	public enemyScript target;
+	public QueenBossHealth target;
 
 	public GameObject boss;
 
@@ -64,7 +64,7 @@ public class Boss5 : MonoBehaviour
 
 	public int numJump;
 
-	public EnemyAiAim bigBossAiAim;
+	public AlienScoutAim bigBossAiAim;
 
 	public GameObject dropTex;
 

@@ -9,7 +9,7 @@ public class CheckForBossDeath : UnityEngine.MonoBehaviour
 {
 	public UnityEngine.GameObject thePlayerAimPoint;
 	public UnityEngine.GameObject audioObject;
-	public enemyScript target;
+	public QueenBossHealth target;
 	public QueenBossHealth targetQueen;
 	public UnityEngine.GameObject talkTrigger;
 	public UnityEngine.GameObject blackOut;

@@ -2,7 +2,7 @@ using UnityEngine;
 
 //1 attach to HUD object
 //2 places the correct communiqcation in playerprefs based on playerpref talkNum
-public class Communication : MonoBehaviour {
+public partial class Communication : MonoBehaviour {
 	private GameObject thePlayerAimPoint;
 	//ui
 	public GameObject convoTex;

@@ -6,7 +6,7 @@
 public class LazerScript : UnityEngine.MonoBehaviour
 {
 	public UnityEngine.GameObject thePlayerAimPoint;
-	public enemyScript target;
+	public QueenBossHealth target;
 	public bool lazReady;
 	public bool stopLaz;
 	public UnityEngine.GameObject shot;

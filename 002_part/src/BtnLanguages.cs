@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class BtnLanguages : MonoBehaviour {
+	
+	public bool IsActive;
+}

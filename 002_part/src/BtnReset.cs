@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class BtnReset : MonoBehaviour {
+	
+	public bool ResetIsActive;
+}

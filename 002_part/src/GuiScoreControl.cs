@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class GuiScoreControl : MonoBehaviour {
+	
+	// Score of the level being played.
+	public static int theLevelScore;
+}
