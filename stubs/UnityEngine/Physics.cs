@@ -31,7 +31,8 @@ namespace UnityEngine
 
 		internal static bool Overlap(Vector3 ca, Vector3 sa, Vector3 cb, Vector3 sb)
 		{
-			return Math.Abs(ca.x - cb.x) < (sa.x + sb.x) / 2 && Math.Abs(ca.y - cb.y) < (sa.y + sb.y) / 2 && Math.Abs(ca.z - cb.z) < (sa.z + sb.z) / 2;
+			const float skin = 1e-4f;
+			return Math.Abs(ca.x - cb.x) < (sa.x + sb.x) / 2 - skin && Math.Abs(ca.y - cb.y) < (sa.y + sb.y) / 2 - skin && Math.Abs(ca.z - cb.z) < (sa.z + sb.z) / 2 - skin;
 		}
 
 		internal bool Overlaps(Collider other) { return Overlap(Center, size, other.Center, other.size); }
