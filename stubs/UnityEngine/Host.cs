@@ -15,6 +15,7 @@ namespace UnityEngine
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		static readonly List<KeyValuePair<Object, double>> toDestroy = new List<KeyValuePair<Object, double>>();
 		static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
+		static readonly HashSet<string> logged = new HashSet<string>();
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 		internal static double now, levelLoadedAt;
 		static int frame;
@@ -27,6 +28,7 @@ namespace UnityEngine
 			coroutines.Clear();
 			toDestroy.Clear();
 			touching.Clear();
+			logged.Clear();
 			Input.touches.Clear();
 			Input.keys.Clear();
 			PlayerPrefs.DeleteAll();
@@ -127,7 +129,7 @@ namespace UnityEngine
 			MethodInfo m = Method(target.GetType(), name);
 			if (m == null) return null;
 			try { return m.Invoke(target, m.GetParameters().Length == 1 ? new[] { arg } : null); }
-			catch (TargetInvocationException e) { Debug.LogError(e.InnerException); return null; }
+			catch (TargetInvocationException e) { LogOnce(e.InnerException); return null; }
 		}
 
 		/// <summary>Calls the method, and runs it as a coroutine when it returns IEnumerator.</summary>
@@ -154,6 +156,13 @@ namespace UnityEngine
 			return c;
 		}
 
+		/// <summary>A script's exception is logged, and the same one again from the same place is counted, not repeated.</summary>
+		static void LogOnce(Exception e)
+		{
+			string key = e.GetType().Name + e.Message + e.StackTrace;
+			if (logged.Add(key)) Debug.LogError(e.GetType().Name + ": " + e.Message + "\n" + e.StackTrace);
+		}
+
 		static bool Ready(Coroutine c)
 		{
 			if (c.done) return false;
@@ -170,7 +179,7 @@ namespace UnityEngine
 			{
 				if (!c.routine.MoveNext()) { c.done = true; return; }
 			}
-			catch (Exception e) { Debug.LogError(e); c.done = true; return; }
+			catch (Exception e) { LogOnce(e); c.done = true; return; }
 			object current = c.routine.Current;
 			c.waitingOn = current;
 			c.resumeAt = current is WaitForSeconds w ? now + w.seconds : 0;
