@@ -34,7 +34,7 @@ public class MenuTests : Scene
 		back.Weapons_Creatures = weaponsCreatures;
 	}
 
-	T Button<T>(string name, GameObject screen, out GameObject press) where T : MonoBehaviour
+	T Button<T>(string name, out GameObject press) where T : MonoBehaviour
 	{
 		T button = Script<T>(name);
 		press = Blank(name + "Press");
@@ -47,14 +47,9 @@ public class MenuTests : Scene
 		return button;
 	}
 
-	[Fact]
-	public void MenuScreens()
+	BtnSettings Settings()
 	{
-		BtnPlay play = Button<BtnPlay>("BtnPlay", levels, out GameObject playPress);
-		play.Levels = levels;
-		BtnInstructions instruc = Button<BtnInstructions>("BtnInstructions", instructions, out _);
-		instruc.Instructions = instructions;
-		BtnSettings sett = Button<BtnSettings>("BtnSettings", settings, out _);
+		BtnSettings sett = Button<BtnSettings>("BtnSettings", out _);
 		sett.Settings = settings;
 		sett.Target2 = Script<BtnLanguages>("BtnLanguages");
 		sett.Target3 = Script<BtnReset>("BtnReset");
@@ -62,9 +57,20 @@ public class MenuTests : Scene
 		sett.BtnTxt_Close = Blank("Close");
 		sett.ResetBtnTxt_Open = Blank("ResetOpen");
 		sett.ResetBtnTxt_Close = Blank("ResetClose");
-		BtnShop shopButton = Button<BtnShop>("BtnShop", shop, out _);
+		return sett;
+	}
+
+	[Fact]
+	public void MenuScreens()
+	{
+		BtnPlay play = Button<BtnPlay>("BtnPlay", out GameObject playPress);
+		play.Levels = levels;
+		BtnInstructions instruc = Button<BtnInstructions>("BtnInstructions", out _);
+		instruc.Instructions = instructions;
+		BtnSettings sett = Settings();
+		BtnShop shopButton = Button<BtnShop>("BtnShop", out _);
 		shopButton.Shop = shop;
-		BtnTrophies troph = Button<BtnTrophies>("BtnTrophies", trophies, out _);
+		BtnTrophies troph = Button<BtnTrophies>("BtnTrophies", out _);
 		troph.Trophies = trophies;
 		troph.newTab = Blank("NewTab");
 		troph.newTabTxt = Blank("NewTabTxt");
@@ -105,14 +111,7 @@ public class MenuTests : Scene
 	[Fact]
 	public void SettingsPressResetsItsSubButtons()
 	{
-		BtnSettings sett = Button<BtnSettings>("BtnSettings", settings, out _);
-		sett.Settings = settings;
-		sett.Target2 = Script<BtnLanguages>("BtnLanguages");
-		sett.Target3 = Script<BtnReset>("BtnReset");
-		sett.BtnTxt_Open = Blank("Open");
-		sett.BtnTxt_Close = Blank("Close");
-		sett.ResetBtnTxt_Open = Blank("ResetOpen");
-		sett.ResetBtnTxt_Close = Blank("ResetClose");
+		BtnSettings sett = Settings();
 		sett.Target2.IsActive = true;
 		sett.Target3.ResetIsActive = true;
 		sett.BtnTxt_Open.active = false;
