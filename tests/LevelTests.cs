@@ -162,14 +162,15 @@ public class LevelTests : Scene
 		aim.transform.position = Vector3.zero;
 		Host.Frame();
 		Assert.False(comm.convoTex.active);
-		Assert.Equal(5000, hud[0].transform.position.y + 3 + 5000, 1);
+		Assert.Equal(-3, hud[0].transform.position.y, 1);
 
+		// A press on step 7 does nothing either: only Update plays that step.
 		foreach (int step in new[] { 0, 7, 76 })
 		{
-			PlayerPrefs.SetInt("talkNext", step == 7 ? 76 : step);
+			PlayerPrefs.SetInt("talkNext", step);
 			Host.Press(next.gameObject);
 			Assert.Equal(-3, hud[0].transform.position.y, 1);
-			Assert.Equal(step == 7 ? 76 : step, PlayerPrefs.GetInt("talkNext"));
+			Assert.Equal(step, PlayerPrefs.GetInt("talkNext"));
 		}
 	}
 
