@@ -57,7 +57,7 @@ namespace UnityEngine
 				Set(ref p, a, Get(p, a) + d);
 				foreach (GameObject g in Host.objects.ToArray())
 				{
-					Collider other = g.inScene ? g.collider : null;
+					Collider other = g.collider;
 					if (other == null || other == this || other.isTrigger || !other.Live || IsMine(other.transform)) continue;
 					if (Overlap(before, size, other.Center, other.size) || !Overlap(p + center, size, other.Center, other.size)) continue;
 					float face = Get(other.Center, a) + (d > 0 ? -1 : 1) * (Get(other.size, a) + Get(size, a)) / 2;
@@ -89,7 +89,7 @@ namespace UnityEngine
 			bool hit = false;
 			foreach (GameObject g in Host.objects.ToArray())
 			{
-				Collider c = g.inScene ? g.collider : null;
+				Collider c = g.collider;
 				if (c == null || !c.Live || (layerMask & (1 << g.layer)) == 0) continue;
 				float t = Enter(ray, c.Center, c.size);
 				if (t < 0 || t > distance || (hit && t >= hitInfo.distance)) continue;
