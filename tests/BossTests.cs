@@ -208,7 +208,9 @@ public class BossTests : Scene
 		// Boss 3 heals once when low, and then its lasers track and fire.
 		Boss3 boss3 = Script<Boss3>("Boss3");
 		boss3.bossAiAim = Aim("Boss3Gun", 10, 0);
-		boss3.target = Health("Boss3Health", 300);
+		boss3.target = Health("Boss3Health", 130);
+		boss3.target.transform.position = new Vector3(25, 0, 0);
+		boss3.target.gameObject.AddComponent<Collider>();
 		IniciateBossBatlle start3 = Script<IniciateBossBatlle>("Iniciate3");
 		start3.thePlayerAimPoint = aim;
 		start3.audioObject = start2.audioObject;
@@ -223,17 +225,26 @@ public class BossTests : Scene
 		shot.target = boss3;
 		shot.lazerObj = tracker.gameObject;
 		tracker.target2 = shot;
+		ShootButton gun = Script<ShootButton>("BtnShoot");
+		gun.theObject = aim.transform;
+		gun.Prefab = Prefab("Bullet10", "bullets10");
+		gun.Prefab.gameObject.AddComponent<Bullet1>().bulletSpeed = 20;
+		gun.Prefab.gameObject.AddComponent<Collider>().isTrigger = true;
+		void Fire(int shots) { for (int i = 0; i < shots; i++) { Host.Press(gun.gameObject); Host.Frame(); } }
 		aim.transform.position = new Vector3(15, 0, 0);
 		Host.Frame();
 		Assert.Equal(50, boss3.bossAiAim.activeDistance);
-		boss3.target.enemyLife = 40;
+		Fire(8);
+		for (int i = 0; i < 100 && boss3.target.enemyLife > 50; i++) Host.Frame();
+		Assert.Equal(50, boss3.target.enemyLife);
 		Host.Frame();
 		Assert.True(boss3.healed);
-		Assert.Equal(90, boss3.target.enemyLife);
-		boss3.target.enemyLife = 30;
-		Host.Frame();
-		Assert.Equal(30, boss3.target.enemyLife);
 		Assert.Equal(15, tracker.transform.position.x);
+		Host.Frame();
+		Assert.Equal(100, boss3.target.enemyLife);
+		Fire(6);
+		Host.Run(1.5f);
+		Assert.Equal(40, boss3.target.enemyLife);
 		Host.Run(11);
 		Assert.True(tracker.animation.IsPlaying("ReadyLazer"));
 		Assert.True(shot.animation.IsPlaying("ShootLazerTop"));

@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 /// <summary>
@@ -10,8 +11,14 @@ public class Boss3 : Boss1 {
 	
 	public virtual void Update() {
 		if (!healed && target.enemyLife <= 50) {
-			target.enemyLife = target.enemyLife + 50;
 			healed = true;
+			StartCoroutine(Heal());
 		}
+	}
+	
+	// The heal waits a frame, so every script sees the frame in which the life fell to 50 or less.
+	public virtual IEnumerator Heal() {
+		yield return null;
+		target.enemyLife = target.enemyLife + 50;
 	}
 }
