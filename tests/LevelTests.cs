@@ -248,11 +248,14 @@ public class LevelTests : Scene
 		Assert.True(crouch.shooting);
 		Assert.False(cover.GetComponent<GuiRightSideControl>().shooting);
 
-		// Lifting either finger releases both held buttons.
+		// Lifting a finger releases only the button it pressed.
 		Host.Touch(1, TouchPhase.Ended, Host.ScreenPoint(camera, crouch.transform.position));
 		Host.Frame();
-		Assert.False(shoot.shooting);
+		Assert.True(shoot.shooting);
 		Assert.False(crouch.shooting);
+		Host.Touch(0, TouchPhase.Ended, Host.ScreenPoint(camera, shoot.transform.position));
+		Host.Frame();
+		Assert.False(shoot.shooting);
 	}
 
 	[Fact]

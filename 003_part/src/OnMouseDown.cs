@@ -20,6 +20,8 @@ public class OnMouseDown : MonoBehaviour {
 	/// Bit 11 set, so raycasts hit only colliders on layer 11.
 	/// </summary>
 	public int layerMask=1<<11;
+	int crouchFinger=-1;
+	int shootFinger=-1;
 
 	public virtual void Start () {
 		btnCrouch=GameObject.Find("btnCrouch");
@@ -43,15 +45,18 @@ public class OnMouseDown : MonoBehaviour {
 					// OnMouseDown method.
 					hitSomething.transform.gameObject.SendMessage("OnMouseDown");
 					theObject=hitSomething.transform.gameObject;
+					if(theObject==btnCrouch) crouchFinger=Input.GetTouch(i).fingerId;
+					if(theObject==btnShoot) shootFinger=Input.GetTouch(i).fingerId;
 				}
 				
 			}
 			else if(Input.GetTouch(i).phase==TouchPhase.Ended)
 			{
-				// Every ended touch releases crouch and shoot, whichever control that finger
-				// pressed, so lifting any finger also releases these two while another finger
-				// still holds them.
+				// An ended touch releases crouch or shoot only if that finger pressed it, so
+				// another finger lifting leaves them held.
+				if(Input.GetTouch(i).fingerId==crouchFinger)
 				btnCrouch.transform.gameObject.SendMessage("OnMouseUp");
+				if(Input.GetTouch(i).fingerId==shootFinger)
 				btnShoot.transform.gameObject.SendMessage("OnMouseUp");
 			}
 			
