@@ -94,6 +94,9 @@ public class BossTests : Scene
 	[Fact]
 	public void FinalBoss()
 	{
+		// As the last run of the fight left them.
+		Boss5.jump1 = true;
+		Boss5.jump2 = true;
 		FinalBossScene();
 		CheckForBossDeath death = Death(boss.target);
 		death.boss5 = true;
@@ -120,8 +123,12 @@ public class BossTests : Scene
 		Assert.True(boss.miniEnemyHolder1.active && boss.health2.active);
 		Assert.False(boss.miniEnemyHolder5.active);
 
-		// The laser, under the player, drops it back down.
-		Host.Run(17);
+		// The laser, under the player, drops it back down, once even if the player moves on to
+		// the next zone during the drop.
+		Host.Run(15.4f);
+		Assert.True(release.dropBossColider.active);
+		aim.transform.position = new Vector3(-20, 67, 0);
+		Host.Run(1.6f);
 		Assert.True(release.dropBossTex.active);
 		Assert.True(boss.boss.animation.IsPlaying("DropBossTexture"));
 		Host.Run(3.2f);
@@ -204,6 +211,12 @@ public class BossTests : Scene
 		Assert.Equal(50, boss2.bossAiAim.activeDistance);
 		Assert.True(start2.audioObject.audio.isPlaying);
 		Assert.False(start2.talkTrigger);
+		System.IO.TextWriter stderr = System.Console.Error;
+		System.IO.StringWriter errors = new System.IO.StringWriter();
+		System.Console.SetError(errors);
+		Host.Frame();
+		System.Console.SetError(stderr);
+		Assert.Equal("", errors.ToString());
 
 		// Boss 3 heals once when low, and then its lasers track and fire.
 		Boss3 boss3 = Script<Boss3>("Boss3");
@@ -315,7 +328,7 @@ public class BossTests : Scene
 		line.gameObject.AddComponent<CommunicationControl>();
 		Communication talk = queen.targetStartTalk = Script<Communication>("HUD");
 		talk.talkTrigger = Blank("NoTrigger", 1000, 1000);
-		talk.convoTex = Blank("ConvoTex"); talk.frankTex = Blank("FrankTex"); talk.txt = line.gameObject;
+		talk.convoTex = Blank("ConvoTex"); talk.frankTex = Blank("FrankTex"); talk.sciTex = Blank("SciTex"); talk.txt = line.gameObject;
 		talk.moveButton = queen.hudMove1; talk.aimButton = queen.hudMove2; talk.button1 = queen.hudMove3; talk.button2 = queen.hudMove4;
 		talk.button3 = queen.hudMove5; talk.button4 = queen.hudJump; talk.button5 = queen.hudShoot; talk.button6 = queen.hudCreature;
 		block = Script<QueenBlock>("QueenBlock", 3, 0);
@@ -401,6 +414,28 @@ public class BossTests : Scene
 		Assert.Equal(new Vector3(0, 50, 0).ToString(), queen.hudShoot.transform.position.ToString());
 		Assert.False(death.talkTrigger);
 		Assert.True(Counted.started >= 4);
+	}
+
+	[Fact]
+	public void QueenWhoDiesWhileASpitWaitsStillDies()
+	{
+		QueenScene();
+		Host.Frame();
+		aim.transform.position = new Vector3(-4, 0, 0);
+		Host.Run(11.2f);
+		NextBtnCommunication.readyQueen = true;
+		aim.transform.position = new Vector3(4, 0, 0);
+		IniciateQueenBattle.atkOrSpit = 0;
+		for (int i = 0; i < 2000 && !(IniciateQueenBattle.atkOrSpit >= 1 && IniciateQueenBattle.atkOrSpit <= 6); i++)
+		{
+			IniciateQueenBattle.atkOrSpit = 0;
+			Host.Frame();
+		}
+		Assert.InRange(IniciateQueenBattle.atkOrSpit, 1, 6);
+		queen.targetHealth.enemyLife = 0;
+		Host.Run(3.5f);
+		Assert.False(IniciateQueenBattle.isAtk);
+		Assert.True(queen.isDead);
 	}
 
 	[Fact]

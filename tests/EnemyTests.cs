@@ -34,7 +34,6 @@ public class EnemyTests : Scene
 		AlienTickAi tick = Script<AlienTickAi>("Tick", -12);
 		tick.animtedTick = Blank("TickRig");
 		tick.attackMoveToward = true;
-		tick.canJump = false;
 		tick.minMove = -20;
 		tick.maxMove = 20;
 		Host.Frame();
@@ -116,9 +115,9 @@ public class EnemyTests : Scene
 	}
 
 	[Fact]
-	public void TickJumpsOnlyWhenItsFlagIsClearAndKeepsItsSpeed()
+	public void TickJumpsOnceWithinFourUnitsAndKeepsItsSpeed()
 	{
-		AlienTickAi tick = Script<AlienTickAi>("Tick", 3);
+		AlienTickAi tick = Script<AlienTickAi>("Tick", 10);
 		tick.animtedTick = Blank("TickRig");
 		tick.attackMoveToward = true;
 		tick.minMove = -20;
@@ -126,9 +125,10 @@ public class EnemyTests : Scene
 		Host.Frame();
 		int speed = tick.MoveSpeed;
 		Assert.InRange(speed, 1, 4);
-		Host.Frame();
 		Assert.False(tick.animtedTick.animation.IsPlaying("tickJump"));
-		tick.canJump = false;
+		tick.transform.position = new Vector3(3, 0, 0);
+		Host.Frame();
+		Assert.True(tick.animtedTick.animation.IsPlaying("tickJump"));
 		Host.Frame();
 		Assert.Equal(speed * 5, tick.MoveSpeed);
 		aim.transform.position = new Vector3(100, 0, 0);
@@ -158,21 +158,33 @@ public class EnemyTests : Scene
 		Host.Run(4.2f);
 		Assert.Equal(4, Counted.started);
 
+		// Stepping out and back within the wait keeps the one loop going.
+		aim.transform.position = new Vector3(-10, 0, 0);
+		Host.Run(1);
+		aim.transform.position = Vector3.zero;
+		Host.Run(3.1f);
+		Assert.Equal(6, Counted.started);
+
 		aim.transform.position = new Vector3(-10, 0, 0);
 		Host.Run(9);
-		Assert.Equal(4, Counted.started);
+		Assert.Equal(6, Counted.started);
 		Assert.False(scoutAim.canAim);
 		Object.Destroy(scoutAim.gameObject);
 
 		AlienSpiderAim spiderAim = Turret<AlienSpiderAim>(-30);
 		Host.Run(1);
 		Assert.Equal(1, spiderAim.transform.forward.x, 3);
-		Assert.Equal(5, Counted.started);
+		Assert.Equal(7, Counted.started);
 		Host.Run(2);
-		Assert.Equal(6, Counted.started);
+		Assert.Equal(8, Counted.started);
+		aim.transform.position = new Vector3(-2.5f, 0, 0);
+		Host.Run(0.5f);
+		aim.transform.position = new Vector3(-10, 0, 0);
+		Host.Run(1);
+		Assert.Equal(9, Counted.started);
 		aim.transform.position = new Vector3(-2.5f, 0, 0);
 		Host.Run(4);
-		Assert.Equal(6, Counted.started);
+		Assert.Equal(9, Counted.started);
 		Assert.False(spiderAim.canAim);
 	}
 

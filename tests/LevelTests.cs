@@ -128,6 +128,13 @@ public class LevelTests : Scene
 		Host.Press(next.gameObject);
 		Assert.Equal(3, PlayerPrefs.GetInt("talkNext"));
 		Assert.Equal(-3, hud[0].transform.position.y, 1);
+
+		// With the trigger gone, a line set off from outside still plays.
+		comm.canTalk = true;
+		Host.Frame();
+		Host.Frame();
+		Assert.StartsWith("PROFESSOR: \n\n“Now see if you can jump this gap", line.text);
+		Assert.False(comm.canTalk);
 	}
 
 	[Fact]

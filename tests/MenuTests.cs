@@ -149,14 +149,14 @@ public class MenuTests : Scene
 		back.Queen = models[4];
 		back.FrankShip = models[5];
 		back.FrankHelmet = models[6];
-		var buttons = new (MonoBehaviour button, string flyIn, string rotate, string flyOut, System.Func<bool> flag)[] {
-			(Script<BtnTick>("BtnTick"), "TrophiesModelTick_fly_In", "TrophiesModelTick_Rotate", "TrophiesModelTick_fly_Out", () => vars.tick),
-			(Script<BtnSpider>("BtnSpider"), "TrophiesModelSpider_fly_In", "TrophiesModelSpider_Rotate", "TrophiesModelSpider_fly_Out", () => vars.spider),
-			(Script<BtnTurret>("BtnTurret"), "TrophiesModelTurret_fly_In", "TrophiesModelTurret_Rotate", "TrophiesModelTurret_fly_Out", () => vars.turret),
-			(Script<BtnScout>("BtnScout"), "TrophiesModelScout_fly_In", "TrophiesModelScout_Rotate", "TrophiesModelScout_fly_Out", () => vars.scout),
-			(Script<BtnQueen>("BtnQueen"), "QueenFlyIn", "QueenRotate", "TrophiesModelQueen_fly_Out", () => vars.queen),
-			(Script<BtnFrankShip>("BtnFrankShip"), "TrophiesModelFrankShip_fly_In", "TrophiesModelFrankShip_Rotate", "TrophiesModelFrankShip_fly_Out", () => vars.frankShip),
-			(Script<BtnFrankHelmet>("BtnFrankHelmet"), "TrophiesModelFrankHelment_fly_In", "TrophiesModelFrankHelment_Rotate", "TrophiesModelFrankHelment_fly_Out", () => vars.frankHelmet) };
+		var buttons = new (MonoBehaviour button, string flyIn, string flyOut, System.Func<bool> flag)[] {
+			(Script<BtnTick>("BtnTick"), "TrophiesModelTick_fly_In", "TrophiesModelTick_fly_Out", () => vars.tick),
+			(Script<BtnSpider>("BtnSpider"), "TrophiesModelSpider_fly_In", "TrophiesModelSpider_fly_Out", () => vars.spider),
+			(Script<BtnTurret>("BtnTurret"), "TrophiesModelTurret_fly_In", "TrophiesModelTurret_fly_Out", () => vars.turret),
+			(Script<BtnScout>("BtnScout"), "TrophiesModelScout_fly_In", "TrophiesModelScout_fly_Out", () => vars.scout),
+			(Script<BtnQueen>("BtnQueen"), "QueenFlyIn", "TrophiesModelQueen_fly_Out", () => vars.queen),
+			(Script<BtnFrankShip>("BtnFrankShip"), "TrophiesModelFrankShip_fly_In", "TrophiesModelFrankShip_fly_Out", () => vars.frankShip),
+			(Script<BtnFrankHelmet>("BtnFrankHelmet"), "TrophiesModelFrankHelment_fly_In", "TrophiesModelFrankHelment_fly_Out", () => vars.frankHelmet) };
 		for (int i = 0; i < buttons.Length; i++)
 		{
 			dynamic d = buttons[i].button;
@@ -171,7 +171,9 @@ public class MenuTests : Scene
 		turn.rotateUp = true;
 		turn.rotateSpeed = 90;
 		Host.Frame();
+		vars.Queen();
 		vars.Troph();
+		Assert.False(vars.queen);
 
 		for (int i = 0; i < buttons.Length; i++)
 		{
@@ -181,7 +183,7 @@ public class MenuTests : Scene
 			Assert.False(d.newTabTxt.active);
 			Assert.True(d.BtnPress.active);
 			Assert.True(trophies.animation.IsPlaying(i == 4 ? "QueenFlyOut" : "TrophiesFlyOut_Models"));
-			Assert.True(models[i].animation.IsPlaying(buttons[i].rotate));
+			Assert.True(models[i].animation.IsPlaying(buttons[i].flyIn));
 			Assert.True(vars.troph && buttons[i].flag());
 			if (i == 0)
 			{

@@ -38,6 +38,7 @@ public class PlayerTests : Scene
 		ground.AddComponent<Collider>().size = new Vector3(400, 1, 10);
 		ground.tag = "Ground";
 		frankie = Script<SidescrollControl>("Frankie");
+		frankie.tag = "Player";
 		frankie.botTransform = Blank("Bot").transform;
 		frankie.toAnimate = Blank("Rig").transform;
 		frankie.jetPack1 = Blank("JetPack1").transform;
@@ -229,16 +230,16 @@ public class PlayerTests : Scene
 	}
 
 	[Fact]
-	public void EachDeathIsCountedAndTheEightiethReportsTheAchievement()
+	public void EachDeathIsCountedAndTheFortiethReportsTheAchievement()
 	{
-		PlayerPrefs.SetInt("numberOfDeaths", 78);
+		PlayerPrefs.SetInt("numberOfDeaths", 38);
 		Script<TrophyDie>("Death");
 		Host.Frame();
-		Assert.Equal(79, PlayerPrefs.GetInt("numberOfDeaths"));
+		Assert.Equal(39, PlayerPrefs.GetInt("numberOfDeaths"));
 		Assert.Empty(GameCenterBinding.reported);
 		Script<TrophyDie>("Death");
 		Host.Frame();
-		Assert.Equal(80, PlayerPrefs.GetInt("numberOfDeaths"));
+		Assert.Equal(40, PlayerPrefs.GetInt("numberOfDeaths"));
 		Assert.Equal(100, GameCenterBinding.reported["fp_40Deaths"]);
 	}
 
@@ -326,6 +327,28 @@ public class PlayerTests : Scene
 		Host.Run(1);
 		Assert.Equal(4, Counted.started);
 		Assert.Equal(0, cannon.textAmmo);
+
+		// Two rounds left make a burst of two.
+		cannon.textAmmo = 2;
+		Host.Run(1);
+		Assert.Equal(6, Counted.started);
+		Assert.Equal("0", ammo.text);
+	}
+
+	[Fact]
+	public void ACannonWithNoAmmoLeavesTheFireGateOpen()
+	{
+		void Empty<T>() where T : MonoBehaviour
+		{
+			Cannon<T>(0);
+			Host.Press(shootButton.gameObject);
+			Host.Run(0.1f);
+			Host.Release(shootButton.gameObject);
+			Assert.True(S_Config.b_canMonsterShoot);
+		}
+		Empty<ShoulderCannon2>();
+		Empty<ShoulderCannonBettie>();
+		Empty<ShoulderCannonCharlie>();
 	}
 
 	[Fact]

@@ -42,7 +42,8 @@ public class AlienScoutAim : MonoBehaviour
 	targets = GameObject.FindGameObjectWithTag("PlayerAimPoint");
 	transform.LookAt(targets.transform);
 
-	// canShoot stops a second firing loop from starting while one is already running.
+	// canShoot stops a second firing loop from starting while one is already running. Only the
+	// loop clears it, when it ends.
 	if(!canShoot)
 	{ 
 	StartCoroutine(RapidFire());
@@ -54,7 +55,6 @@ public class AlienScoutAim : MonoBehaviour
    if(!(Vector3.Distance(thePlayerAimPoint.transform.position, turretPosition.transform.position) < activeDistance))
      {
 	      canAim = false;
-	      canShoot = false;
           canCoroutine = true;
      }
 
@@ -64,7 +64,8 @@ public class AlienScoutAim : MonoBehaviour
 
 	/// <summary>
 	/// Fires two shots 0.1 s apart, then waits 4.05 s. It repeats while canCoroutine is false.
-	/// Leaving range sets it to true, which ends the loop after the current cycle.
+	/// Leaving range sets it to true, which ends the loop after the current cycle; coming back
+	/// before then keeps the same loop going.
 	/// </summary>
 	public IEnumerator RapidFire()
 	{
@@ -84,6 +85,8 @@ public class AlienScoutAim : MonoBehaviour
     {
     yield return StartCoroutine("RapidFire"); 
     }
+    else
+    canShoot = false;
  
 	}
 

@@ -86,7 +86,7 @@ public class AlienSpider : MonoBehaviour
     public void AttackingToward()
     {
 		// ResetPosition runs first. It pulls x just inside the bounds, so the checks below pass,
-		// and it stops all clips, so the walk plays only if a branch below starts it.
+		// and it stops any clip but the walk; the branches below play or stop the walk.
 		ResetPosition();
 		
 		if(!(transform.position.x > maxMove))
@@ -168,11 +168,13 @@ public class AlienSpider : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Stops every clip on animatedBody, then clamps x to just inside the bounds. For example,
-	/// maxMove 10 puts x at 9.9999.
+	/// Stops every clip on animatedBody unless it is walking, so a running walk is not rewound
+	/// each frame, then clamps x to just inside the bounds. For example, maxMove 10 puts x at
+	/// 9.9999.
 	/// </summary>
 	public void ResetPosition()
 	{
+		if(!animatedBody.animation.IsPlaying("spiderWalk"))
 		animatedBody.animation.Stop();
 
 		

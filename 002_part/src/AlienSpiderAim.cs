@@ -51,7 +51,6 @@ public class AlienSpiderAim : MonoBehaviour
    if(!(Vector3.Distance(thePlayerAimPoint.transform.position, turretPosition.transform.position) < 27))
      {
 	      canAim = false;
-	      canShoot = false;
           canCoroutine = true;
      }
 
@@ -60,7 +59,8 @@ public class AlienSpiderAim : MonoBehaviour
 	
 
 	/// <summary>
-	/// Fires one shot every 2 s while canCoroutine stays false.
+	/// Fires one shot every 2 s while canCoroutine stays false. When the loop ends it clears
+	/// canShoot, so only one loop runs at a time.
 	/// </summary>
 	public IEnumerator RapidFire()
 	{
@@ -72,6 +72,8 @@ public class AlienSpiderAim : MonoBehaviour
     {
     yield return StartCoroutine("RapidFire"); 
     }
+    else
+    canShoot = false;
  
 	}
 

@@ -9,7 +9,7 @@ public class AlienTickAi : MonoBehaviour
 	/// Jumping starts only while this is false. During a jump it is true, so only one jump runs at
 	/// a time.
 	/// </summary>
-	public bool canJump = true;
+	public bool canJump = false;
 		
     public int maxMove;
     public int minMove;

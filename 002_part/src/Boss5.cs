@@ -46,9 +46,8 @@ public class Boss5 : MonoBehaviour
 
 	/// <summary>
 	/// Static, so the flag is shared by every Boss5 instance and keeps its value after this object
-	/// is destroyed. It is never reset in Start, so a second run of the fight within the same
-	/// session begins with whatever value the last run left. It is set to true when a jump starts
-	/// and set back to false in BackDown. While it is true, each MoveBoss step skips its wait, its
+	/// is destroyed. Start clears it, so a second run of the fight within the same session begins
+	/// as the first did. It is set to true when a jump starts and set back to false in BackDown. While it is true, each MoveBoss step skips its wait, its
 	/// teleport and its colour check.
 	/// </summary>
 	[NonSerialized]
@@ -145,6 +144,8 @@ public class Boss5 : MonoBehaviour
 		miniEnemyHolder8.SetActiveRecursively(false);
 		selfTeleport.SetActiveRecursively(false);
 		boss.SetActiveRecursively(true);
+		jump1 = false;
+		jump2 = false;
 		StartCoroutine_Auto(Begin());
 	}
 

@@ -27,7 +27,7 @@ public class BtnFrankHelmet : MonoBehaviour{
 		Trophies.animation.Play("TrophiesFlyOut_Models");
 		
 		Model.animation.Play("TrophiesModelFrankHelment_fly_In");
-		Model.animation.Play("TrophiesModelFrankHelment_Rotate");
+		Model.animation.PlayQueued("TrophiesModelFrankHelment_Rotate");
 	}
 	public virtual void OnMouseUp ()  
 	{

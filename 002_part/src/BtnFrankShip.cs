@@ -28,7 +28,7 @@ public class BtnFrankShip : MonoBehaviour{
 		Trophies.animation.Play("TrophiesFlyOut_Models");
 		
 		Model.animation.Play("TrophiesModelFrankShip_fly_In");
-		Model.animation.Play("TrophiesModelFrankShip_Rotate");
+		Model.animation.PlayQueued("TrophiesModelFrankShip_Rotate");
 	}
 	public virtual void OnMouseUp ()  
 	{

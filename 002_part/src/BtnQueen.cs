@@ -24,7 +24,7 @@ public class BtnQueen : MonoBehaviour{
 		Trophies.animation.Play("QueenFlyOut");
 		
 		Model.animation.Play("QueenFlyIn");
-		Model.animation.Play("QueenRotate");
+		Model.animation.PlayQueued("QueenRotate");
 	}
 	public virtual void OnMouseUp ()  
 	{

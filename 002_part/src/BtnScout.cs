@@ -24,7 +24,7 @@ public class BtnScout : MonoBehaviour{
 		Trophies.animation.Play("TrophiesFlyOut_Models");
 		
 		Model.animation.Play("TrophiesModelScout_fly_In");
-		Model.animation.Play("TrophiesModelScout_Rotate");
+		Model.animation.PlayQueued("TrophiesModelScout_Rotate");
 	}
 	/// <summary>
 	/// Release only hides the pressed state; the model animations started on press keep playing.

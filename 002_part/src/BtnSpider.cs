@@ -28,7 +28,7 @@ public class BtnSpider : MonoBehaviour{
 		Trophies.animation.Play("TrophiesFlyOut_Models");
 		
 		Spider.animation.Play("TrophiesModelSpider_fly_In");
-		Spider.animation.Play("TrophiesModelSpider_Rotate");
+		Spider.animation.PlayQueued("TrophiesModelSpider_Rotate");
 	}
 	public virtual void OnMouseUp ()  
 	{

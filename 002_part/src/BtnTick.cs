@@ -27,7 +27,7 @@ public class BtnTick : MonoBehaviour{
 		Trophies.animation.Play("TrophiesFlyOut_Models");
 		
 		Tick.animation.Play("TrophiesModelTick_fly_In");
-		Tick.animation.Play("TrophiesModelTick_Rotate");
+		Tick.animation.PlayQueued("TrophiesModelTick_Rotate");
 	}
 	public virtual void OnMouseUp ()  
 	{

@@ -27,7 +27,7 @@ public class BtnTurret : MonoBehaviour{
 		Trophies.animation.Play("TrophiesFlyOut_Models");
 		
 		Model.animation.Play("TrophiesModelTurret_fly_In");
-		Model.animation.Play("TrophiesModelTurret_Rotate");
+		Model.animation.PlayQueued("TrophiesModelTurret_Rotate");
 	}
 	public virtual void OnMouseUp ()  
 	{

@@ -94,8 +94,8 @@ public class BulletTrophiePickUp : MonoBehaviour
 	{
 		bool isTrue = true;
 		
-		// A distance of exactly 2 still counts as in range. canSetDoor is only ever set true, so
-		// it stays set once reached.
+		// A distance of exactly 2 still counts as in range. The pickup starts once, and this script
+		// then stops updating.
 		if (Vector3.Distance (thePlayerAimPoint.transform.position, bullTroph.transform.position) > 2)
 		{
 		}
@@ -103,7 +103,10 @@ public class BulletTrophiePickUp : MonoBehaviour
 			canSetDoor =	true;
 		
 		if (canSetDoor == isTrue)
+		{
 			StartCoroutine (Playanim ());
+			enabled = false;
+		}
 	}
 
 	public virtual IEnumerator Playanim ()

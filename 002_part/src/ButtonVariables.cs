@@ -154,9 +154,8 @@ public class ButtonVariables : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Troph clears only the top-level screens and the first creature group. bossG through frank
-	/// keep their values, so calling it while a boss page is open leaves that page flag set
-	/// alongside troph. weapons and creatures are also untouched.
+	/// Troph clears the top-level screens and every creature page. weapons and creatures are
+	/// untouched.
 	/// </summary>
 	public virtual void Troph ()
 	{
@@ -171,6 +170,16 @@ public class ButtonVariables : MonoBehaviour
 		turret = false;
 		aliNor = false;
 		scout = false;
+
+		bossG = false;
+		bossB = false;
+		bossR = false;
+		frankShip = false;
+		queen = false;
+
+		bigboss = false;
+		frankHelmet = false;
+		frank = false;
 	}
 
 	public virtual void Shop ()

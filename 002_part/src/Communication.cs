@@ -34,12 +34,10 @@ public partial class Communication : MonoBehaviour {
 	void Update () {
 		bool theBool = true;
 		// 5 is a world-space distance between the aim point and the trigger. Once the trigger is
-		// destroyed, this access on a destroyed object fails in later frames, so each scene
-		// trigger fires at most once.
-		if(Vector3.Distance(thePlayerAimPoint.transform.position, talkTrigger.transform.position) <=5)
+		// destroyed the check is skipped, so each scene trigger fires at most once.
+		if(talkTrigger && Vector3.Distance(thePlayerAimPoint.transform.position, talkTrigger.transform.position) <=5)
 		{
-			// Destroying the trigger here means the same trigger cannot start the line again,
-			// because later frames never reach the canTalk assignment below.
+			// Destroying the trigger here means the same trigger cannot start the line again.
 			Destroy(talkTrigger);
 			canTalk = true;
 			
@@ -440,9 +438,7 @@ public partial class Communication : MonoBehaviour {
 		convoTex.animation.Play("StartUp");
 		convoTex.animation.PlayQueued("ScientistSwingIn");
 		
-		// Even though this is a professor line with the scientist swing-in, it changes frankTex's
-		// offset and leaves sciTex with whatever offset it had before.
-		frankTex.renderer.material.mainTextureOffset = new Vector2(0.35f,0);
+		sciTex.renderer.material.mainTextureOffset = new Vector2(0.35f,0.5f);
 		txt.renderer.enabled = true;
 		txt.active = true;
 		

@@ -5,9 +5,10 @@ public class Elevator : MonoBehaviour
     public Transform platform;
     public Transform player;
 
-    void OnTriggerEnter()
+    void OnTriggerEnter(Collider other)
     {
-        // Any collider entering parents the player, who then rides along with the platform.
+        // The player entering is parented to the platform and then rides along with it.
+        if (other.gameObject.tag == "Player")
         player.parent = platform;
     }
 }

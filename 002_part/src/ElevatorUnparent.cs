@@ -13,9 +13,10 @@ public class ElevatorUnparent : MonoBehaviour
 	}
 	
 	
-	void OnTriggerEnter()
+	void OnTriggerEnter(Collider other)
     {
-        // The player is detached and stops following the platform.
+        // The player entering is detached and stops following the platform.
+        if (other.gameObject.tag == "Player")
         player.parent = null;
     }
 }

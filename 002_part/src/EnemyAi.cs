@@ -91,14 +91,14 @@ public class EnemyAi : MonoBehaviour {
 
     /// <summary>
     /// Loops for as long as the object runs: each cycle crouches for crouchTime seconds, stands for
-    /// standTime seconds, then waits on a fresh copy of itself started by name.
+    /// standTime seconds, then starts a fresh copy of itself by name and ends.
     /// </summary>
     public virtual IEnumerator AttackingCrouchStand(){
         animatedObject.animation.Play("Crouch");
         yield return new WaitForSeconds(crouchTime);
         animatedObject.animation.Play("StandUp");
         yield return new WaitForSeconds(standTime);
-        yield return StartCoroutine("AttackingCrouchStand");
+        StartCoroutine("AttackingCrouchStand");
     }
 
     public virtual void AttackingToward(){

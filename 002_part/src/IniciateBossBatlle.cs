@@ -19,7 +19,7 @@ public class IniciateBossBatlle : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		bool localBoss1;
-		bool nearToPlane = UnityEngine.Vector3.Distance(thePlayerAimPoint.transform.position, talkTrigger.transform.position) <= 2;
+		bool nearToPlane = talkTrigger && UnityEngine.Vector3.Distance(thePlayerAimPoint.transform.position, talkTrigger.transform.position) <= 2;
 		if (nearToPlane)
 		{
 			// Both sounds play for every boss flag, even where no Begin is called.
@@ -60,8 +60,7 @@ public class IniciateBossBatlle : UnityEngine.MonoBehaviour
 					}
 				}
 			}
-			// Destroying the trigger stops the check from firing again; later frames would fail on
-			// the destroyed talkTrigger reference.
+			// Destroying the trigger stops the check from firing again; later frames skip it.
 			UnityEngine.Object.Destroy(talkTrigger);
 		}
 	}

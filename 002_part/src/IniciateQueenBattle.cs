@@ -176,11 +176,11 @@ public class IniciateQueenBattle : UnityEngine.MonoBehaviour
 				queenRig.animation.Play("ReleaseBlock");
 				yield return new UnityEngine.WaitForSeconds(1);
 				queenRig.animation.Play("idle");
-				// Clearing doItOnce here lets Update start the next StartFight, which will skip
-				// the intro.
-				doItOnce = false;
 				yield return new UnityEngine.WaitForSeconds(3);
 				ableHitQueenTrigger.SetActiveRecursively(true);
+				// Clearing doItOnce once the intro is over lets Update start the next StartFight,
+				// which will skip the intro, unless this one goes on into an attack below.
+				doItOnce = false;
 			}
 			if (targetHealth.enemyLife >= 1)
 			if (!nearHitRange)
@@ -204,8 +204,8 @@ public class IniciateQueenBattle : UnityEngine.MonoBehaviour
 						// isAtk marks the window where the attack can hurt the player.
 						isAtk = true;
 						queenRig.animation.Play("Spit");
-						// If she dies during the three-second wait, doItOnce stays true and only
-						// Death can run.
+						// If she dies during the three-second wait, the attack ends here and
+						// Update starts Death.
 						if (targetHealth.enemyLife >= 1)
 						{
 							yield return new UnityEngine.WaitForSeconds(0.4f);
@@ -222,6 +222,11 @@ public class IniciateQueenBattle : UnityEngine.MonoBehaviour
 							yield return new UnityEngine.WaitForSeconds(1);
 							queenRig.animation.Play("idle");
 							queen.animation.Play("QueenBossIdle");
+							doItOnce = false;
+						}
+						else
+						{
+							isAtk = false;
 							doItOnce = false;
 						}
 					}

@@ -49,13 +49,14 @@ public class ReleaseBigBoss : MonoBehaviour {
 				lazerObj.animation.Play("ReadyLazer");
 				lazerObj.audio.Play();
 				yield return new WaitForSeconds(5);
-				// The laser x read after the charge picks the zone. Each zone chooses which boss
+				// The laser x read after the charge picks one zone. Each zone chooses which boss
 				// animation plays and how long to wait before the texture swap.
 				if ((lazerObj.transform.position.x >= -32.95755f && lazerObj.transform.position.x <= -23.16848f)) {
 					// Clearing both flags stops the drop holder from following. The next pass then
 					// waits until the boss is in the air again.
 					enemyUp = false;
 					lazReady = false;
+					dropBossColider.SetActiveRecursively(true);
 					bigBoss.animation.Play("DropBossBot");
 					yield return new WaitForSeconds(0.3f);
 					dropBossTex.audio.Play();
@@ -68,7 +69,7 @@ public class ReleaseBigBoss : MonoBehaviour {
 					// is stopped.
 					target.StartCoroutine(target.BackDown());
 				}
-				if ((lazerObj.transform.position.x >= -18.33236f && lazerObj.transform.position.x <= -9.0291f)) {
+				else if ((lazerObj.transform.position.x >= -18.33236f && lazerObj.transform.position.x <= -9.0291f)) {
 					enemyUp = false;
 					lazReady = false;
 					dropBossColider.SetActiveRecursively(true);
@@ -82,7 +83,7 @@ public class ReleaseBigBoss : MonoBehaviour {
 					dropBossTex.SetActiveRecursively(true);
 					target.StartCoroutine(target.BackDown());
 				}
-				if ((lazerObj.transform.position.x >= -46.14489f && lazerObj.transform.position.x <= -32.95763f)) {
+				else if ((lazerObj.transform.position.x >= -46.14489f && lazerObj.transform.position.x <= -32.95763f)) {
 					enemyUp = false;
 					lazReady = false;
 					dropBossColider.SetActiveRecursively(true);
@@ -96,7 +97,7 @@ public class ReleaseBigBoss : MonoBehaviour {
 					dropBossTex.SetActiveRecursively(true);
 					target.StartCoroutine(target.BackDown());
 				}
-				if ((lazerObj.transform.position.x >= -9.02906f && lazerObj.transform.position.x <= 4.018744f)) {
+				else if ((lazerObj.transform.position.x >= -9.02906f && lazerObj.transform.position.x <= 4.018744f)) {
 					enemyUp = false;
 					lazReady = false;
 					dropBossColider.SetActiveRecursively(true);
@@ -110,7 +111,7 @@ public class ReleaseBigBoss : MonoBehaviour {
 					dropBossTex.SetActiveRecursively(true);
 					target.StartCoroutine(target.BackDown());
 				}
-				if ((lazerObj.transform.position.x >= -23.1685f && lazerObj.transform.position.x <= -18.3324f)) {
+				else if ((lazerObj.transform.position.x >= -23.1685f && lazerObj.transform.position.x <= -18.3324f)) {
 					enemyUp = false;
 					lazReady = false;
 					dropBossColider.SetActiveRecursively(true);

@@ -55,8 +55,8 @@ StartCoroutine(RapidFire());
  
 	
 	 public IEnumerator RapidFire () {
-	// Each burst fires two shots at 1 ammo each. Each shot shows a 0.1 s flash followed by a 0.15
-	// s pause, so a burst lasts 0.5 s.
+	// Each burst fires two shots at 1 ammo each, the second only while ammo is left. Each shot
+	// shows a 0.1 s flash followed by a 0.15 s pause, so a burst lasts 0.5 s.
 	if(textAmmo>=1){
 	textAmmo = textAmmo-=1;
 	textBoxAmmo.GetComponent<TextMesh>().text = string.Empty +textAmmo;
@@ -69,6 +69,7 @@ StartCoroutine(RapidFire());
 	yield return new WaitForSeconds (0.15f);
 	
 	
+	if(textAmmo>=1){
 	textAmmo = textAmmo-=1;
 	textBoxAmmo.GetComponent<TextMesh>().text = string.Empty +textAmmo;
 	Clone = (Transform) Instantiate(Prefab, (Vector3) theObject.position, (Quaternion) theObject.rotation);
@@ -78,8 +79,9 @@ StartCoroutine(RapidFire());
 	{Color flashColor = muzzelFlash.gameObject.renderer.material.color; flashColor.a = 0.0f; muzzelFlash.gameObject.renderer.material.color = flashColor;}
 	{Color flashColor = muzzelFlash2.gameObject.renderer.material.color; flashColor.a = 0.0f; muzzelFlash2.gameObject.renderer.material.color = flashColor;}
 	yield return new WaitForSeconds (0.15f);
-	// The gate reopens here, 0.5 s after the burst began.
-	S_Config.b_canMonsterShoot=true;
 	}
+	}
+	// The gate reopens here, 0.5 s after the burst began, or at once with no ammo.
+	S_Config.b_canMonsterShoot=true;
 	}
 }

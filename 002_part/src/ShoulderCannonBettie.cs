@@ -105,9 +105,9 @@ public class ShoulderCannonBettie : MonoBehaviour {
             muzzelFlash.gameObject.renderer.material.color = color;
             
             float alpha2 = 1f;
-            Color color2 = muzzelFlash.gameObject.renderer.material.color;               
+            Color color2 = muzzelFlash2.gameObject.renderer.material.color;               
             color2.a = alpha2;
-            muzzelFlash.gameObject.renderer.material.color = color2;   
+            muzzelFlash2.gameObject.renderer.material.color = color2;   
             
             // Keeps the flash visible for 0.1 s before hiding it again.
             yield return new WaitForSeconds(0.1f);
@@ -118,16 +118,16 @@ public class ShoulderCannonBettie : MonoBehaviour {
             muzzelFlash.gameObject.renderer.material.color = color;
             
             alpha2 = 0;
-            color2 = muzzelFlash.gameObject.renderer.material.color;               
+            color2 = muzzelFlash2.gameObject.renderer.material.color;               
             color2.a = alpha2;
-            muzzelFlash.gameObject.renderer.material.color = color2;   
+            muzzelFlash2.gameObject.renderer.material.color = color2;   
             
             // Cooldown before any cannon sharing the flag may fire again.
             yield return new WaitForSeconds(1);
-            S_Config.b_canMonsterShoot = true;          
             
         }       
-        
+        // Released after the cooldown, or at once with no ammo.
+        S_Config.b_canMonsterShoot = true;          
     }
     
    

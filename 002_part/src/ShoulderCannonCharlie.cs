@@ -76,7 +76,7 @@ public class ShoulderCannonCharlie : MonoBehaviour {
     }
     
     /// <summary>
-    /// Fires four shots. Each shot spawns a projectile, spends one round, updates the display, and
+    /// Fires up to four shots. Each shot spawns a projectile, spends one round, updates the display, and
     /// shows the flash for 0.1 s, followed by a 0.05 s gap. The burst takes 4 × 0.15 = 0.6 s, and
     /// the flag is released at its end.
     /// </summary>
@@ -84,8 +84,8 @@ public class ShoulderCannonCharlie : MonoBehaviour {
     {
         
 
-        // The burst only starts when at least one round remains. All four shots then spend a round
-        // each.
+        // The burst only starts when at least one round remains, and each later shot needs one too,
+        // so the burst ends early when the ammo runs out.
         if(textAmmo >= 1)
         {           
             // Unlike the single-shot cannon, the first projectile is spawned at once with no
@@ -101,9 +101,9 @@ public class ShoulderCannonCharlie : MonoBehaviour {
             
             
             float alpha2 = 1f;
-            Color color2 = muzzelFlash.gameObject.renderer.material.color;               
+            Color color2 = muzzelFlash2.gameObject.renderer.material.color;               
             color2.a = alpha2;
-            muzzelFlash.gameObject.renderer.material.color = color2;   
+            muzzelFlash2.gameObject.renderer.material.color = color2;   
             yield return new WaitForSeconds(0.1f);
             
             alpha = 0;
@@ -111,102 +111,110 @@ public class ShoulderCannonCharlie : MonoBehaviour {
             color.a = alpha;
             muzzelFlash.gameObject.renderer.material.color = color;
             
-            color2 = muzzelFlash.gameObject.renderer.material.color;               
+            color2 = muzzelFlash2.gameObject.renderer.material.color;               
             color2.a = alpha;
-            muzzelFlash.gameObject.renderer.material.color = color2;   
+            muzzelFlash2.gameObject.renderer.material.color = color2;   
             
             // Gap between shots. Together with the 0.1 s flash, this sets the burst spacing to
             // 0.15 s.
             yield return new WaitForSeconds(0.05f);
             
-            Clone = (Transform) Instantiate(Prefab , theObject.position, theObject.rotation);            
-            textAmmo = textAmmo = textAmmo-1;
-            textBoxAmmo.GetComponent<TextMesh>().text = "" + textAmmo;
+            if(textAmmo >= 1)
+            {
+                Clone = (Transform) Instantiate(Prefab , theObject.position, theObject.rotation);            
+                textAmmo = textAmmo = textAmmo-1;
+                textBoxAmmo.GetComponent<TextMesh>().text = "" + textAmmo;
             
-            alpha = 1f;
-            color = muzzelFlash.gameObject.renderer.material.color;
-            color.a = alpha;
-            muzzelFlash.gameObject.renderer.material.color = color;
-            
-            
-            alpha2 = 1f;
-            color2 = muzzelFlash.gameObject.renderer.material.color;               
-            color2.a = alpha2;
-            muzzelFlash.gameObject.renderer.material.color = color2;   
-            
-            yield return new WaitForSeconds(0.1f);
-            
-            alpha = 0;
-            color = muzzelFlash.gameObject.renderer.material.color;
-            color.a = alpha;
-            muzzelFlash.gameObject.renderer.material.color = color;
-            
-            color2 = muzzelFlash.gameObject.renderer.material.color;               
-            color2.a = alpha;
-            muzzelFlash.gameObject.renderer.material.color = color2;   
-            
-            yield return new WaitForSeconds(0.05f);
-            
-            Clone = (Transform) Instantiate(Prefab , theObject.position, theObject.rotation);
-            textAmmo = textAmmo = textAmmo-1; 
-            textBoxAmmo.GetComponent<TextMesh>().text = "" + textAmmo;
-            
-            alpha = 1f;
-            color = muzzelFlash.gameObject.renderer.material.color;
-            color.a = alpha;
-            muzzelFlash.gameObject.renderer.material.color = color;
+                alpha = 1f;
+                color = muzzelFlash.gameObject.renderer.material.color;
+                color.a = alpha;
+                muzzelFlash.gameObject.renderer.material.color = color;
             
             
-            alpha2 = 1f;
-            color2 = muzzelFlash.gameObject.renderer.material.color;               
-            color2.a = alpha2;
-            muzzelFlash.gameObject.renderer.material.color = color2;   
+                alpha2 = 1f;
+                color2 = muzzelFlash2.gameObject.renderer.material.color;               
+                color2.a = alpha2;
+                muzzelFlash2.gameObject.renderer.material.color = color2;   
             
-            yield return new WaitForSeconds(0.1f);
+                yield return new WaitForSeconds(0.1f);
             
-            alpha = 0;
-            color = muzzelFlash.gameObject.renderer.material.color;
-            color.a = alpha;
-            muzzelFlash.gameObject.renderer.material.color = color;
+                alpha = 0;
+                color = muzzelFlash.gameObject.renderer.material.color;
+                color.a = alpha;
+                muzzelFlash.gameObject.renderer.material.color = color;
             
-            color2 = muzzelFlash.gameObject.renderer.material.color;               
-            color2.a = alpha;
-            muzzelFlash.gameObject.renderer.material.color = color2;   
+                color2 = muzzelFlash2.gameObject.renderer.material.color;               
+                color2.a = alpha;
+                muzzelFlash2.gameObject.renderer.material.color = color2;   
             
-            yield return new WaitForSeconds(0.05f);
+                yield return new WaitForSeconds(0.05f);
+            }
             
-            Clone = (Transform) Instantiate(Prefab , theObject.position, theObject.rotation);
-            textAmmo = textAmmo = textAmmo-1;
-            textBoxAmmo.GetComponent<TextMesh>().text = "" + textAmmo;
+            if(textAmmo >= 1)
+            {
+                Clone = (Transform) Instantiate(Prefab , theObject.position, theObject.rotation);
+                textAmmo = textAmmo = textAmmo-1; 
+                textBoxAmmo.GetComponent<TextMesh>().text = "" + textAmmo;
             
-            alpha = 1f;
-            color = muzzelFlash.gameObject.renderer.material.color;
-            color.a = alpha;
-            muzzelFlash.gameObject.renderer.material.color = color;
+                alpha = 1f;
+                color = muzzelFlash.gameObject.renderer.material.color;
+                color.a = alpha;
+                muzzelFlash.gameObject.renderer.material.color = color;
             
-            alpha2 = 1f;
-            color2 = muzzelFlash.gameObject.renderer.material.color; 
-            color2.a = alpha2;
-            muzzelFlash.gameObject.renderer.material.color = color2;
             
-            yield return new WaitForSeconds(0.1f);
+                alpha2 = 1f;
+                color2 = muzzelFlash2.gameObject.renderer.material.color;               
+                color2.a = alpha2;
+                muzzelFlash2.gameObject.renderer.material.color = color2;   
             
-            alpha = 0;
-            color = muzzelFlash.gameObject.renderer.material.color;
-            color.a = alpha;
-            muzzelFlash.gameObject.renderer.material.color = color;
+                yield return new WaitForSeconds(0.1f);
             
-            color2 = muzzelFlash.gameObject.renderer.material.color; 
-            color2.a = alpha;
-            muzzelFlash.gameObject.renderer.material.color = color2;
+                alpha = 0;
+                color = muzzelFlash.gameObject.renderer.material.color;
+                color.a = alpha;
+                muzzelFlash.gameObject.renderer.material.color = color;
+            
+                color2 = muzzelFlash2.gameObject.renderer.material.color;               
+                color2.a = alpha;
+                muzzelFlash2.gameObject.renderer.material.color = color2;   
+            
+                yield return new WaitForSeconds(0.05f);
+            }
+            
+            if(textAmmo >= 1)
+            {
+                Clone = (Transform) Instantiate(Prefab , theObject.position, theObject.rotation);
+                textAmmo = textAmmo = textAmmo-1;
+                textBoxAmmo.GetComponent<TextMesh>().text = "" + textAmmo;
+            
+                alpha = 1f;
+                color = muzzelFlash.gameObject.renderer.material.color;
+                color.a = alpha;
+                muzzelFlash.gameObject.renderer.material.color = color;
+            
+                alpha2 = 1f;
+                color2 = muzzelFlash2.gameObject.renderer.material.color; 
+                color2.a = alpha2;
+                muzzelFlash2.gameObject.renderer.material.color = color2;
+            
+                yield return new WaitForSeconds(0.1f);
+            
+                alpha = 0;
+                color = muzzelFlash.gameObject.renderer.material.color;
+                color.a = alpha;
+                muzzelFlash.gameObject.renderer.material.color = color;
+            
+                color2 = muzzelFlash2.gameObject.renderer.material.color; 
+                color2.a = alpha;
+                muzzelFlash2.gameObject.renderer.material.color = color2;
 
-            yield return new WaitForSeconds(0.05f);
-            // No separate cooldown follows the burst: firing may restart as soon as the last gap
-            // ends.
-            S_Config.b_canMonsterShoot = true;
+                yield return new WaitForSeconds(0.05f);
+            }
            
         }       
-        
+        // No separate cooldown follows the burst: firing may restart as soon as the last gap
+        // ends, or at once with no ammo.
+        S_Config.b_canMonsterShoot = true;
     }
     
 }

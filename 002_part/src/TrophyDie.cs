@@ -10,7 +10,7 @@ public class TrophyDie : MonoBehaviour{
 		// Each Start adds one death. The first ever reads a missing key as 0 and stores 1.
 		PlayerPrefs.SetInt ("numberOfDeaths", theNumberOfDeaths + 1);
 
-		if (PlayerPrefs.GetInt("numberOfDeaths") >= 80)
+		if (PlayerPrefs.GetInt("numberOfDeaths") >= 40)
 			GameCenterBinding.reportAchievement("fp_40Deaths", 100);
 			
 			
