@@ -83,7 +83,7 @@ public class AlienScoutAim : MonoBehaviour
 
 	if(canCoroutine == false)
     {
-    yield return StartCoroutine("RapidFire"); 
+    StartCoroutine("RapidFire"); 
     }
     else
     canShoot = false;

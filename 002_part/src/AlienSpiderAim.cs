@@ -70,7 +70,7 @@ public class AlienSpiderAim : MonoBehaviour
 	
 	if(canCoroutine == false)
     {
-    yield return StartCoroutine("RapidFire"); 
+    StartCoroutine("RapidFire"); 
     }
     else
     canShoot = false;
