@@ -47,8 +47,8 @@ public class Boss5 : MonoBehaviour
 	/// <summary>
 	/// Static, so the flag is shared by every Boss5 instance and keeps its value after this object
 	/// is destroyed. Start clears it, so a second run of the fight within the same session begins
-	/// as the first did. It is set to true when a jump starts and set back to false in BackDown. While it is true, each MoveBoss step skips its wait, its
-	/// teleport and its colour check.
+	/// as the first did. It is set to true when a jump starts and set back to false in BackDown.
+	/// While it is true, each MoveBoss step skips its wait, its teleport and its colour check.
 	/// </summary>
 	[NonSerialized]
 	public static bool jump1;

@@ -2,7 +2,8 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Cannon that fires a four-shot burst, gated by the shared S_Config.b_canMonsterShoot flag.
+/// Cannon that fires a burst of up to four shots, gated by the shared S_Config.b_canMonsterShoot
+/// flag.
 /// </summary>
 [System.Serializable]
 public class ShoulderCannonCharlie : MonoBehaviour {
