@@ -10,8 +10,6 @@ public class BossTests : Scene
 	{
 		aim = Blank("AimPoint", -28, 67);
 		aim.tag = "PlayerAimPoint";
-		Boss5.jump1 = false;
-		Boss5.jump2 = false;
 		IniciateQueenBattle.nextStage1 = false;
 		IniciateQueenBattle.isAtk = false;
 		NextBtnCommunication.readyQueen = false;
