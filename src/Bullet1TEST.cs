@@ -8,8 +8,8 @@ public class Bullet1TEST : MonoBehaviour
 	public Transform explosion;
 	public int bulletStrength;
 
-	private object amtToMove;
-	private object amtToSpread;
+	private float amtToMove;
+	private float amtToSpread;
 	private  int  scoreToAdd;
 	public  int  theLevelScore;
 	private object ScoreObject;
@@ -27,7 +27,7 @@ public class Bullet1TEST : MonoBehaviour
 		amtToMove  = bulletSpeed  * Time.deltaTime;
 		amtToSpread  = spreadSpeed  * Time.deltaTime;
 
-		transform.Translate (new Vector3 (0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle (amtToSpread), Boo.Lang.Runtime.RuntimeServices.UnboxSingle (amtToMove)));
+		transform.Translate (new Vector3 (0, amtToSpread, amtToMove));
 	}
 	
 	/// <summary>

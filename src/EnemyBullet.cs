@@ -8,8 +8,8 @@ public class EnemyBullet : MonoBehaviour
 	public Transform explosion;
 	public int bulletStrength;
 
-	private object amtToMove;
-	private object amtToSpread;
+	private float amtToMove;
+	private float amtToSpread;
 	private  int  scoreToAdd;
 	public  int  theLevelScore;
 	private object ScoreObject;
@@ -27,7 +27,7 @@ public class EnemyBullet : MonoBehaviour
 		amtToMove  = bulletSpeed  * Time.deltaTime;
 		amtToSpread  = spreadSpeed  * Time.deltaTime;
 		
-		transform.Translate (new Vector3(Boo.Lang.Runtime.RuntimeServices.UnboxSingle(amtToMove), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(amtToSpread), 0));
+		transform.Translate (new Vector3(amtToMove, amtToSpread, 0));
 	}
 	
 	/// <summary>

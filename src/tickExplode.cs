@@ -9,8 +9,8 @@ public class tickExplode : MonoBehaviour
 	public int bulletStrength;
 	public GameObject toDestroy;
 
-	private object amtToMove;
-	private object amtToSpread;
+	private float amtToMove;
+	private float amtToSpread;
 	private  int  scoreToAdd;
 	public  int  theLevelScore;
 	private object ScoreObject;
@@ -28,7 +28,7 @@ public class tickExplode : MonoBehaviour
 		amtToMove  = bulletSpeed  * Time.deltaTime;
 		amtToSpread  = spreadSpeed  * Time.deltaTime;
 		
-		transform.Translate (new Vector3(Boo.Lang.Runtime.RuntimeServices.UnboxSingle(amtToMove), Boo.Lang.Runtime.RuntimeServices.UnboxSingle(amtToSpread), 0));
+		transform.Translate (new Vector3(amtToMove, amtToSpread, 0));
 	}
 	
 	/// <summary>
