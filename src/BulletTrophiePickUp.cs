@@ -92,7 +92,6 @@ public class BulletTrophiePickUp : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		bool isTrue = true;
 		
 		// A distance of exactly 2 still counts as in range. The pickup starts once, and this script
 		// then stops updating.
@@ -102,7 +101,7 @@ public class BulletTrophiePickUp : MonoBehaviour
 		else
 			canSetDoor =	true;
 		
-		if (canSetDoor == isTrue)
+		if (canSetDoor)
 		{
 			StartCoroutine (Playanim ());
 			enabled = false;
@@ -111,7 +110,6 @@ public class BulletTrophiePickUp : MonoBehaviour
 
 	public virtual IEnumerator Playanim ()
 	{
-		bool isTrue = true;
 		
 		bullTropAnim.animation.Play ("GetBullTroph");
 		
@@ -119,7 +117,7 @@ public class BulletTrophiePickUp : MonoBehaviour
 		
 		// Only the first flagged bullobjectnum is recorded, so each pickup instance needs exactly
 		// one set. Only slot 1 reports a Game Center achievement, with value 100.
-		if (bullobjectnum1 == isTrue)
+		if (bullobjectnum1)
 		{
 			GameCenterBinding.reportAchievement("fp_1HiddenObj", 100);
 			
@@ -127,49 +125,49 @@ public class BulletTrophiePickUp : MonoBehaviour
 			
 			print ("BullPickUp 1");
 		}
-		else if (bullobjectnum2 == isTrue)
+		else if (bullobjectnum2)
 		{
 			PlayerPrefs.SetInt ("bullTroph2", 1);
 			
 			print ("BullPickUp 2");
 		}
-		else if (bullobjectnum3 == isTrue)
+		else if (bullobjectnum3)
 		{
 			PlayerPrefs.SetInt ("bullTroph3", 1);
 			
 			print ("BullPickUp 3");
 		}
-		else if (bullobjectnum4 == isTrue)
+		else if (bullobjectnum4)
 		{
 			PlayerPrefs.SetInt ("bullTroph4", 1);
 			
 			print ("BullPickUp 4");
 		}
-		else if (bullobjectnum5 == isTrue)
+		else if (bullobjectnum5)
 		{
 			PlayerPrefs.SetInt ("bullTroph5", 1);
 			
 			print ("BullPickUp 5");
 		}
-		else if (bullobjectnum6 == isTrue)
+		else if (bullobjectnum6)
 		{
 			PlayerPrefs.SetInt ("bullTroph6", 1);
 			
 			print ("BullPickUp 6");
 		}
-		else if (bullobjectnum7 == isTrue)
+		else if (bullobjectnum7)
 		{
 			PlayerPrefs.SetInt ("bullTroph7", 1);
 			
 			print ("BullPickUp 7");
 		}
-		else if (bullobjectnum8 == isTrue)
+		else if (bullobjectnum8)
 		{
 			PlayerPrefs.SetInt ("bullTroph8", 1);
 			
 			print ("BullPickUp 8");
 		}
-		else if (bullobjectnum9 == isTrue)
+		else if (bullobjectnum9)
 		{
 			PlayerPrefs.SetInt ("bullTroph9", 1);
 			

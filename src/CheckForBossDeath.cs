@@ -59,8 +59,7 @@ public class CheckForBossDeath : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator fadeOut() //fadeOut was made to wait for everything including last hit with sword
 	{
-		bool localBoss1 = true;
-		if (localBoss1 == boss1)
+		if (boss1)
 		{
 		  	// Adds scoreToAdd to the stored "NewLevelScore", e.g. 1200 stored plus 300 gives 1200
 		  	// + 300 = 1500.
@@ -80,8 +79,7 @@ public class CheckForBossDeath : UnityEngine.MonoBehaviour
 		}
 		else
 		{
-			bool localBoss2 = true;
-			if (localBoss2 == boss2)
+			if (boss2)
 			{
 			  	actualScore = UnityEngine.PlayerPrefs.GetInt("NewLevelScore");
 			  	UnityEngine.PlayerPrefs.SetInt("NewLevelScore", actualScore+scoreToAdd);
@@ -95,8 +93,7 @@ public class CheckForBossDeath : UnityEngine.MonoBehaviour
 			}
 			else
 			{
-				bool localBoss3 = true;
-				if (localBoss3 == boss3)
+				if (boss3)
 				{
 				  	actualScore = UnityEngine.PlayerPrefs.GetInt("NewLevelScore");
 				  	UnityEngine.PlayerPrefs.SetInt("NewLevelScore", actualScore+scoreToAdd);
@@ -110,8 +107,7 @@ public class CheckForBossDeath : UnityEngine.MonoBehaviour
 				}
 				else
 				{
-					bool localBoss5 = true;
-					if (localBoss5 == boss5)
+					if (boss5)
 					{
 					  	// Appends "0009|" to the saved string under gameName+"sup", so each kill
 					  	// adds one more entry.

@@ -32,7 +32,6 @@ public partial class Communication : MonoBehaviour {
 	/// is reached, or in a frame where canTalk was set from outside before this Update ran.
 	/// </summary>
 	void Update () {
-		bool theBool = true;
 		// 5 is a world-space distance between the aim point and the trigger. Once the trigger is
 		// destroyed the check is skipped, so each scene trigger fires at most once.
 		if(talkTrigger && Vector3.Distance(thePlayerAimPoint.transform.position, talkTrigger.transform.position) <=5)
@@ -47,7 +46,7 @@ public partial class Communication : MonoBehaviour {
 		
 		// No line plays once "firstRun" is nonzero. Line 7 sets it to 1, so lines 8 to 21 only
 		// play while some other code has reset firstRun to 0.
-		if (canTalk == theBool && PlayerPrefs.GetInt("firstRun") == 0)
+		if (canTalk && PlayerPrefs.GetInt("firstRun") == 0)
 		{
 		// A talkNum outside 1..21, including the default 0 for a missing key, plays nothing and
 		// leaves the stored state unchanged.

@@ -19,14 +19,13 @@ public class ConvoNumTrigger : MonoBehaviour {
     
     // Update is called once per frame
     void Update () {
-        bool itWorks = true;
         // Within 3 world units, inclusive. Once set, canSetDoor is never cleared, so moving away
         // again does not undo it.
         if(Vector3.Distance(thePlayerAimPoint.transform.position,doorTrigger.transform.position) <= 3)
             canSetDoor = true;
 
         // Both preferences are rewritten every frame after the player first comes within range.
-        if(canSetDoor == itWorks)
+        if(canSetDoor)
         {
             PlayerPrefs.SetInt("talkNext",1);
             PlayerPrefs.SetInt("talkNum",1);

@@ -18,42 +18,36 @@ public class IniciateBossBatlle : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool localBoss1;
 		bool nearToPlane = talkTrigger && UnityEngine.Vector3.Distance(thePlayerAimPoint.transform.position, talkTrigger.transform.position) <= 2;
 		if (nearToPlane)
 		{
 			// Both sounds play for every boss flag, even where no Begin is called.
 			audioObject.audio.Play();
 			boss.audio.Play();
-			localBoss1 = true;
-			if (localBoss1 == boss1)
+			if (boss1)
 			{
 			}
 			else
 			{
-				bool localBoss2 = true;
-				if (localBoss2 == boss2)
+				if (boss2)
 				{
 					UnityEngine.MonoBehaviour.print("Got Here");
 					target2.Begin();
 				}
 				else
 				{
-					bool localBoss3 = true;
-					if (localBoss3 == boss3)
+					if (boss3)
 					{
 						target.Begin();
 					}
 					else
 					{
-						bool localBoss4 = true;
-						if (localBoss4 == boss4)
+						if (boss4)
 						{
 						}
 						else
 						{
-							bool localBoss5 = true;
-							if (localBoss5 == boss5)
+							if (boss5)
 							{
 							}
 						}

@@ -78,7 +78,6 @@ public class IniciateQueenBattle : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool localNextStage1;
 		if (targetHealth.enemyLife >= 1)
 		{
 			bool nearToPlane = UnityEngine.Vector3.Distance(thePlayerAimPoint.transform.position, thisObj.transform.position) <= distanceNumberNear;
@@ -88,10 +87,9 @@ public class IniciateQueenBattle : UnityEngine.MonoBehaviour
 				nearHitRange = false;
 				UnityEngine.MonoBehaviour.print("HitRANGE  "+nearHitRange);
 			}
-			localNextStage1 = true;
 			// Because canTalk is never cleared, a new StartFight runs whenever the last one has
 			// released doItOnce.
-			if (canTalk == localNextStage1 && !doItOnce)
+			if (canTalk && !doItOnce)
 			{
 				StartCoroutine(StartFight());
 			}
@@ -140,7 +138,6 @@ public class IniciateQueenBattle : UnityEngine.MonoBehaviour
 	
 	public virtual System.Collections.IEnumerator StartFight()
 	{
-		bool localNextStage1;
 		if (targetHealth.enemyLife >= 1)
 		{
 			// nextStage1 is static, so the intro plays once per program run rather than once per
@@ -185,10 +182,9 @@ public class IniciateQueenBattle : UnityEngine.MonoBehaviour
 			if (targetHealth.enemyLife >= 1)
 			if (!nearHitRange)
 			{
-				localNextStage1 = true;
 				// Attacks need NextBtnCommunication.readyQueen and nextStage1 both true and the
 				// queen not stuck.
-				if (localNextStage1 == NextBtnCommunication.readyQueen && localNextStage1 == nextStage1)
+				if (NextBtnCommunication.readyQueen && nextStage1)
 				if (!target2.isStuck)
 				{
 					// Range(1, 10f) uses the float overload, and the cast truncates, so values run

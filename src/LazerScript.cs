@@ -18,7 +18,6 @@ public class LazerScript : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool localLazReady;
 		if (!stopLaz && target.enemyLife <= 50)
 		{
 			lazReady = true;
@@ -26,8 +25,7 @@ public class LazerScript : UnityEngine.MonoBehaviour
 			// on.
 			stopLaz = true;
 		}
-		localLazReady = true;
-		if (localLazReady == lazReady)
+		if (lazReady)
 		{
 			float x = thePlayerAimPoint.transform.position.x;
 			var position = transform.position;

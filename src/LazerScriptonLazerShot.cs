@@ -21,14 +21,10 @@ public class LazerScriptonLazerShot : UnityEngine.MonoBehaviour
 	
 	public virtual System.Collections.IEnumerator ShootLazer()
 	{
-		bool localLazReady;
-		bool localLazReady2;
-		localLazReady = true;
 		// lazReady is only ever set, so once target.healed is seen true the laser keeps firing on
 		// every later cycle.
-		if (localLazReady == target.healed) lazReady = true;
-		localLazReady2 = true;
-		if (localLazReady2 == lazReady)
+		if (target.healed) lazReady = true;
+		if (lazReady)
 		{
 			yield return new UnityEngine.WaitForSeconds(5);
 			lazerObj.animation.Play("ReadyLazer");

@@ -63,15 +63,13 @@ public class NextBtnCommunication : MonoBehaviour {
 	
 	public void OnMouseDown ()
 	{
-		bool activated = true;
-		
 		// The press highlight shows on every mouse-down, even when btnReady blocks the step;
 		// OnMouseUp hides it again.
 		hit.active = true;
 		// With no braces, this check guards the whole else-if chain below, so while btnReady is
 		// false no step runs at all. Saved values of 7, below 1 or above 75 match no branch and a
 		// press does nothing.
-		if (btnReady == activated)
+		if (btnReady)
 		if (PlayerPrefs.GetInt("talkNext") == 1) {
 			btnReady = false;
 			Convo1();

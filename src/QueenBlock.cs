@@ -64,14 +64,12 @@ public class QueenBlock : MonoBehaviour
 	public new virtual void  Update ()
 	{
 		
-		bool lv = true;
-		
 		GameObject findBullet = GameObject.FindWithTag("bullets");
 		
 		// The flags let each stage start only once. Block sets doItOnce, HoldBlock clears
 		// holdBlock at once, and ReleaseBlock sets releaseBlock at once. That stops Update, which
 		// runs every frame, from stacking the same coroutine.
-		if(bullIsClose == lv)
+		if(bullIsClose)
 		{
 			// No blocking while the swipe coroutine has her stuck, or while
 			// IniciateQueenBattle.isAtk is set.
@@ -81,9 +79,9 @@ public class QueenBlock : MonoBehaviour
 				{
 					if(!doItOnce)
 					StartCoroutine(Block());					
-					if(holdBlock == lv)
+					if(holdBlock)
 					StartCoroutine(HoldBlock());											
-					if(isHolding == lv && releaseBlock == false)
+					if(isHolding && releaseBlock == false)
 					StartCoroutine(ReleaseBlock());						
 				}
 			}

@@ -64,7 +64,6 @@ public class QueenBossCheckForBossDeath : MonoBehaviour
 
     public virtual IEnumerator Loop()
     {
-        bool lv = true;
         // Yielding a plain float waits a single frame, not 0.5 s, so this check runs about once
         // per frame.
         yield return 0.5f;
@@ -75,7 +74,7 @@ public class QueenBossCheckForBossDeath : MonoBehaviour
             {
             // Both conditions are needed: life at or below zero, and the battle script reporting
             // isDead. Only then does the loop stop and the fade start.
-            if (targetInciate.isDead == lv)
+            if (targetInciate.isDead)
             {
                 noReset = true;
                 StartCoroutine(fadeOut());

@@ -25,7 +25,6 @@ public class QueenSpit : MonoBehaviour
 	
 	public virtual void  Update ()
 	{
-	bool lv = true;
 	// Aims within activeDistance. At exactly activeDistance both blocks run: the LookAt still
 	// happens, but the later block leaves it unarmed.
 	if(!(UnityEngine.Vector3.Distance(this.thePlayerAimPoint.transform.position, this.turretPosition.transform.position) > activeDistance)){{
@@ -33,7 +32,7 @@ public class QueenSpit : MonoBehaviour
 		canCoroutine = false;
 		}}
 		
-	if(canAim == lv)
+	if(canAim)
 	{
 	targets = this.thePlayerAimPoint;
 	

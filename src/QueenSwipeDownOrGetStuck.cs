@@ -48,8 +48,6 @@ public class QueenSwipeDownOrGetStuck : MonoBehaviour
     public virtual void Update()
     { 
          
-        bool lv = true;
-
         // Inside distanceNumberNear the attacks are enabled. At distanceNumberFar or more they are
         // disabled. Between the two, the last state is kept.
         if (!(UnityEngine.Vector3.Distance(this.thePlayerAimPoint.transform.position, this.thisObj.transform.position) > distanceNumberNear))
@@ -62,7 +60,7 @@ public class QueenSwipeDownOrGetStuck : MonoBehaviour
             canTalk = false;
         }
 
-        if (canTalk == lv)
+        if (canTalk)
         {
             if (!IniciateQueenBattle.isAtk)
             {

@@ -52,10 +52,9 @@ public class ShoulderCannonBettie : MonoBehaviour {
     // Update is called once per frame
     void Update () {        
         
-        bool readyToShoot = true;
         // The flag is cleared before the coroutine starts. While one shot is in progress, later
         // frames therefore cannot start another.
-        if (gunButton.shooting == readyToShoot)        
+        if (gunButton.shooting)        
         {
             if(S_Config.b_canMonsterShoot)
             {

@@ -45,10 +45,9 @@ public class ShoulderCannonCharlie : MonoBehaviour {
     // Update is called once per frame
     void Update () {        
         
-        bool readyToShoot = true;
         // The flag is cleared before the coroutine starts, so holding the button across frames
         // starts only one burst at a time.
-        if (gunButton.shooting == readyToShoot)        
+        if (gunButton.shooting)        
         {
             if(S_Config.b_canMonsterShoot)
             {
