@@ -19,19 +19,19 @@ public GameObject eBullet1;
 		// Damage by tag is 1, 2, 3, or 5 for Lazer. No hits count once life is below 1.
 		if(textLife>=1){
 			if(otherObject.gameObject.tag=="enemyBullet1"){
-				textLife = textLife-=1;
+				textLife-=1;
 				textBoxLife.GetComponent<TextMesh>().text = string.Empty +textLife;
 				}
 			if(otherObject.gameObject.tag=="enemyBullet2"){
-				textLife = textLife-=2;
+				textLife-=2;
 				textBoxLife.GetComponent<TextMesh>().text = string.Empty +textLife;
 				}
 			if(otherObject.gameObject.tag=="enemyBullet3"){
-				textLife = textLife-=3;
+				textLife-=3;
 				textBoxLife.GetComponent<TextMesh>().text = string.Empty +textLife;
 				}
 			if(otherObject.gameObject.tag=="Lazer"){
-				textLife = textLife-=5;
+				textLife-=5;
 				textBoxLife.GetComponent<TextMesh>().text = string.Empty +textLife;
 				}
 		}

@@ -22,7 +22,7 @@ static public bool canCountShield =true;
 	if(textLife>=1&&canCountShield){
 	canCountShield=false;
 	yield return new WaitForSeconds (1);
-	textLife = textLife-=1;
+	textLife-=1;
 	textBoxLife.GetComponent<TextMesh>().text = string.Empty +textLife;
 	canCountShield=true;
 	}

@@ -58,7 +58,7 @@ StartCoroutine(RapidFire());
 	// Each burst fires two shots at 1 ammo each, the second only while ammo is left. Each shot
 	// shows a 0.1 s flash followed by a 0.15 s pause, so a burst lasts 0.5 s.
 	if(textAmmo>=1){
-	textAmmo = textAmmo-=1;
+	textAmmo-=1;
 	textBoxAmmo.GetComponent<TextMesh>().text = string.Empty +textAmmo;
 	Clone = (Transform) Instantiate(Prefab, (Vector3) theObject.position, (Quaternion) theObject.rotation);
 	{Color flashColor = muzzelFlash.gameObject.renderer.material.color; flashColor.a = 1f; muzzelFlash.gameObject.renderer.material.color = flashColor;}
@@ -70,7 +70,7 @@ StartCoroutine(RapidFire());
 	
 	
 	if(textAmmo>=1){
-	textAmmo = textAmmo-=1;
+	textAmmo-=1;
 	textBoxAmmo.GetComponent<TextMesh>().text = string.Empty +textAmmo;
 	Clone = (Transform) Instantiate(Prefab, (Vector3) theObject.position, (Quaternion) theObject.rotation);
 	{Color flashColor = muzzelFlash.gameObject.renderer.material.color; flashColor.a = 1f; muzzelFlash.gameObject.renderer.material.color = flashColor;}

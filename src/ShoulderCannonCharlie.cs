@@ -91,7 +91,7 @@ public class ShoulderCannonCharlie : MonoBehaviour {
             // Unlike the single-shot cannon, the first projectile is spawned at once with no
             // lead-in delay.
             Clone = (Transform) Instantiate(Prefab , theObject.position, theObject.rotation);            
-            textAmmo = textAmmo = textAmmo-1;
+            textAmmo = textAmmo-1;
             textBoxAmmo.GetComponent<TextMesh>().text = "" + textAmmo;            
             
             float alpha = 1f;
@@ -122,7 +122,7 @@ public class ShoulderCannonCharlie : MonoBehaviour {
             if(textAmmo >= 1)
             {
                 Clone = (Transform) Instantiate(Prefab , theObject.position, theObject.rotation);            
-                textAmmo = textAmmo = textAmmo-1;
+                textAmmo = textAmmo-1;
                 textBoxAmmo.GetComponent<TextMesh>().text = "" + textAmmo;
             
                 alpha = 1f;
@@ -153,7 +153,7 @@ public class ShoulderCannonCharlie : MonoBehaviour {
             if(textAmmo >= 1)
             {
                 Clone = (Transform) Instantiate(Prefab , theObject.position, theObject.rotation);
-                textAmmo = textAmmo = textAmmo-1; 
+                textAmmo = textAmmo-1; 
                 textBoxAmmo.GetComponent<TextMesh>().text = "" + textAmmo;
             
                 alpha = 1f;
@@ -184,7 +184,7 @@ public class ShoulderCannonCharlie : MonoBehaviour {
             if(textAmmo >= 1)
             {
                 Clone = (Transform) Instantiate(Prefab , theObject.position, theObject.rotation);
-                textAmmo = textAmmo = textAmmo-1;
+                textAmmo = textAmmo-1;
                 textBoxAmmo.GetComponent<TextMesh>().text = "" + textAmmo;
             
                 alpha = 1f;
