@@ -43,7 +43,7 @@ public class QueenBlock : MonoBehaviour
 	/// Only these five bullet tags start a block. These are the same tags QueenBossHealth turns
 	/// into damage.
 	/// </summary>
-	public new virtual void OnTriggerEnter (Collider otherObject )
+	public virtual void OnTriggerEnter (Collider otherObject )
 	{
 		if (otherObject.gameObject.tag == "bullets")
 		bullIsClose = true;
@@ -61,7 +61,7 @@ public class QueenBlock : MonoBehaviour
 		bullIsClose = true;
 	}
 	
-	public new virtual void  Update ()
+	public virtual void  Update ()
 	{
 		
 		GameObject findBullet = GameObject.FindWithTag("bullets");

@@ -83,7 +83,7 @@ public class QueenBossHealth : MonoBehaviour
     /// Unity runs an IEnumerator OnTriggerEnter as a coroutine. Overlapping hits therefore each run
     /// their own 0.1 s white flash.
     /// </summary>
-    public new virtual IEnumerator OnTriggerEnter(Collider otherObject)
+    public virtual IEnumerator OnTriggerEnter(Collider otherObject)
     {
 
         if (otherObject.gameObject.tag == "bullets")
