@@ -446,10 +446,6 @@ public partial class Communication : MonoBehaviour {
 	//---------------------UI
 	public void turnOffHud()
 	{
-		SidescrollControl sscfh;
-		// sscfh is fetched but never read. A missing SidescrollControl on this object does not
-		// stop the hide.
-		sscfh = (SidescrollControl)this.gameObject.GetComponent("SidescrollControl");
 		SidescrollControl.buttonsOn = false;
 		
 		moveButton.transform.Translate(0,5000f,0);
