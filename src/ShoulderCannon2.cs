@@ -60,7 +60,7 @@ StartCoroutine(RapidFire());
 	if(textAmmo>=1){
 	textAmmo-=1;
 	textBoxAmmo.GetComponent<TextMesh>().text = string.Empty +textAmmo;
-	Clone = (Transform) Instantiate(Prefab, (Vector3) theObject.position, (Quaternion) theObject.rotation);
+	Clone = (Transform) Instantiate(Prefab, theObject.position, theObject.rotation);
 	{Color flashColor = muzzelFlash.gameObject.renderer.material.color; flashColor.a = 1f; muzzelFlash.gameObject.renderer.material.color = flashColor;}
 	{Color flashColor = muzzelFlash2.gameObject.renderer.material.color; flashColor.a = 1.0f; muzzelFlash2.gameObject.renderer.material.color = flashColor;}
 	yield return new WaitForSeconds (0.1f);
@@ -72,7 +72,7 @@ StartCoroutine(RapidFire());
 	if(textAmmo>=1){
 	textAmmo-=1;
 	textBoxAmmo.GetComponent<TextMesh>().text = string.Empty +textAmmo;
-	Clone = (Transform) Instantiate(Prefab, (Vector3) theObject.position, (Quaternion) theObject.rotation);
+	Clone = (Transform) Instantiate(Prefab, theObject.position, theObject.rotation);
 	{Color flashColor = muzzelFlash.gameObject.renderer.material.color; flashColor.a = 1f; muzzelFlash.gameObject.renderer.material.color = flashColor;}
 	{Color flashColor = muzzelFlash2.gameObject.renderer.material.color; flashColor.a = 1.0f; muzzelFlash2.gameObject.renderer.material.color = flashColor;}
 	yield return new WaitForSeconds (0.1f);
