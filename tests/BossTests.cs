@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 13 to 15: the final boss, bosses 1 to 3 and the queen fight.</summary>
+/// <summary>The final boss, bosses 1 to 3 and the queen fight.</summary>
 public class BossTests : Scene
 {
 	GameObject aim;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 12: enemies that face, patrol, close in or back away, and turrets that aim and fire.</summary>
+/// <summary>Enemies that face, patrol, close in or back away, and turrets that aim and fire.</summary>
 public class EnemyTests : Scene
 {
 	GameObject aim;

@@ -1,8 +1,8 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 5 to 7 and 16 to 18: level loading, dialogue, touch controls, collectibles, animated
-/// textures and the purchase popup.</summary>
+/// <summary>Level loading, dialogue, touch controls, collectibles, animated textures and the purchase
+/// popup.</summary>
 public class LevelTests : Scene
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 4: the main menu, its trophy screens and the creature gear.</summary>
+/// <summary>The main menu, its trophy screens and the creature gear.</summary>
 public class MenuTests : Scene
 {
 	ButtonVariables vars;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 8 to 11: player movement, health, weapons and creature powers.</summary>
+/// <summary>Player movement, health, weapons and creature powers.</summary>
 public class PlayerTests : Scene
 {
 	SidescrollControl frankie;
